@@ -125,15 +125,15 @@ namespace ZalbeTra.TunerHelper {
             tuner.Version = group.Captures[0].ToString();
             TunerType type = Utilities.ToTunerType(tuner.TypeName, tuner.Version);
             // A known type differing from an already known type resets every tuner. In that case
-            // the tuner is not marked online and the response counts as unhandled. An Unknown
+            // the tuner is not marked online and the response counts as unhandled. A NONE
             // result from either side never overwrites or triggers a reset.
-            if ((type != TunerType.Unknown) && (tuner.Type != TunerType.Unknown) && 
+            if ((type != TunerType.NONE) && (tuner.Type != TunerType.NONE) && 
                 (tuner.Type != type)) {
                 // tuner type has changed (e.g. STSi4 to MCT): reset
                 TunerManager.Reset(true); // true = from network
                 return string.Empty;
             }
-            if (type != TunerType.Unknown)
+            if (type != TunerType.NONE)
                 tuner.Type = type;
             tuner.Online = true;
             tuner.IdResponse = DateTime.Now;

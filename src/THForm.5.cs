@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
-using CommonComm;
-using CrBasic;
+using ZalbeTra.CommonComm;
+using ZalbeTra.CrBasic;
 using System.Media;
 using System.Timers;
 
@@ -190,16 +190,6 @@ namespace ZalbeTra.TunerHelper
 		BTN_RESET2,
 		BTN_OVERSCAN,
 	}//CtrlTag
-	
-	public enum ThSetCmd
-	{
-		ACTIVE_TUNER,
-		LABEL,
-		CHANNEL_TUNE_RING,
-		CLEAR_LABELS,
-		HAS_TUNE_RING,
-		HAS_LABELS,
-	}//ThSetCmd
 	
 	public enum TunerType
 	{

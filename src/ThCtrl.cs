@@ -934,9 +934,9 @@ namespace ZalbeTra.TunerHelper
             }
 
             TunerType tunerType = TunerManager.GetTunerType(unit);
-            // A unit of -1 or a tuner type of NA sends nothing. Tuning-mode types send the raw
+            // A unit of -1 or a tuner type of NONE sends nothing. Tuning-mode types send the raw
             // list index as S0, while STSi4 and STSi6 send the standard's string as S3.
-            if ( ( unit != -1 ) && ( tunerType != TunerType.NA ) )
+            if ( ( unit != -1 ) && ( tunerType != TunerType.NONE ) )
             {
                 if ((tunerType == TunerType.STA) || (tunerType == TunerType.STS) || 
                     Tuner.IsAtsc(tunerType) || (tunerType == TunerType.MCT))
