@@ -1,0 +1,80 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace TunerHelper.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void ReadsTheSettingsFileOfTheWorkingFolder()
+        {
+            using (Harness h = new Harness())
+            {
+                h.WriteConfig("RS232", 0, showCommands: true);
+                h.Start();
+                Assert.DoesNotContain(h.Dialogs, d => d.Contains("THConfig"));
+                Assert.True(h.Control<ListBox>("lstboxSent").Visible);
+                Assert.True(h.Control<RadioButton>("radbtnRS232").Checked);
+            }
+        }
+
+        [Fact]
+        public void WritesTheDefaultFileAfterANoticeWhenItIsMissing()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Start();
+                Assert.Contains(h.Dialogs, d => d.Contains("Cannot find ~THConfig.ini"));
+                string ini = File.ReadAllText(h.ConfigPath);
+                Assert.Contains("Communication=RS232", ini);
+                Assert.False(h.Control<ListBox>("lstboxSent").Visible);
+                Assert.True(h.Control<RadioButton>("radbtnRS232").Checked);
+            }
+        }
+
+        [Fact]
+        public void ViewShowCommandsTogglesTheListsAndSavesTheSetting()
+        {
+            using (Harness h = new Harness())
+            {
+                h.WriteConfig("RS232", 0, showCommands: false);
+                h.Start();
+                h.Menu("miShowCmds").PerformClick();
+                Assert.True(h.Control<ListBox>("lstboxRecvd").Visible);
+                Assert.Contains("Show Commands=True", File.ReadAllText(h.ConfigPath));
+                h.Menu("miShowCmds").PerformClick();
+                Assert.False(h.Control<ListBox>("lstboxRecvd").Visible);
+                Assert.Contains("Show Commands=False", File.ReadAllText(h.ConfigPath));
+            }
+        }
+
+        [Fact]
+        public void DebuggingWritesTheLogWithTheStartUpLines()
+        {
+            using (Harness h = new Harness())
+            {
+                h.StartStandIn("1=232-STS");
+                h.WriteConfig("IP", h.StandIn.Port, debugging: true);
+                h.Start();
+                string log = Path.Combine(h.Dir, "ThDebug.log");
+                Assert.True(h.Pump(() => File.Exists(log) && File.ReadAllText(log).Contains("<1TU")));
+                string text = File.ReadAllText(log);
+                Assert.Contains("Debugging logger started.", text);
+                Assert.Contains(">1ST", text);
+            }
+        }
+
+        [Fact]
+        public void HelpAboutOpensTheAboutDialog()
+        {
+            using (Harness h = new Harness())
+            {
+                h.WriteConfig("RS232", 0);
+                h.Start();
+                h.Menu("miAbout").PerformClick();
+                Assert.Contains(h.Dialogs, d => d.StartsWith("About Tuner Helper"));
+            }
+        }
+    }
+}
