@@ -130,6 +130,14 @@ namespace TunerHelper.Tests
             return Form;
         }
 
+        // Waits without a form, for the link classes alone.
+        public static bool Wait(Func<bool> done, int ms = 8000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (sw.ElapsedMilliseconds < ms && !done()) Thread.Sleep(50);
+            return done();
+        }
+
         public bool Pump(Func<bool> done, int ms = 8000)
         {
             Stopwatch sw = Stopwatch.StartNew();
@@ -151,6 +159,9 @@ namespace TunerHelper.Tests
 
         public T Control<T>(string name) where T : Control
         {
+            // the form's own field, so that controls of a tab page not shown are found too
+            FieldInfo field = typeof(THForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            if (field != null) return (T)field.GetValue(Form);
             Control[] found = Form.Controls.Find(name, true);
             Xunit.Assert.True(found.Length > 0, name + " not found");
             return (T)found[0];
