@@ -52,7 +52,10 @@ namespace ZalbeTra.TunerHelper
                 case CtrlTag.BTN_CABLE: value = tuner.TStatus.Rf.Value; break;
                 case CtrlTag.LBL_FREQUENCY: value = tuner.TStatus.Frequency.Value; break;
                 case CtrlTag.BTN_VOL_MUTE: value = tuner.VStatus.VolumeMute.Value; break;
-                case CtrlTag.TBAR_VOLUME: value = tuner.VStatus.Volume.Value; break;
+                case CtrlTag.TBAR_VOLUME:
+                    // An empty volume (a type that keeps none) becomes "0", as bass and treble do.
+                    value = (tuner.VStatus.Volume.Value == String.Empty) ? "0" : tuner.VStatus.Volume.Value;
+                    break;
                 // Which field holds the standard depends on the model. STA, STS, ATSC types and
                 // MCT use TuneMode; STSi4 and STSi6 use TvStandard. Any other type returns empty.
                 // ChangeTvStandard and SetTvStandard split the types the same way.

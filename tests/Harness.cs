@@ -83,6 +83,8 @@ namespace TunerHelper.Tests
         public StandIn StandIn { get; private set; }
         // The text of each message box closed so far, "caption: message".
         public List<string> Dialogs { get; } = new List<string>();
+        // The file name typed into the next file dialog.
+        public string FileName { get; set; }
         // The answer given to the next message boxes.
         public DialogResult Answer { get; set; } = DialogResult.OK;
 
@@ -157,11 +159,28 @@ namespace TunerHelper.Tests
             return Pump(() => StandIn.Received.Contains(cmd), ms);
         }
 
+        // A component of the form by its field name (an image list, a timer).
+        public T Field<T>(string name) where T : class
+        {
+            FieldInfo field = typeof(THForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+            return field == null ? null : (T)field.GetValue(Form);
+        }
+
+        private static Tuner[] Tuners()
+        {
+            return (Tuner[])typeof(TunerManager).GetField("_tunerArray", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        public static Tuner Tuner(int unit)
+        {
+            return Tuners()[unit];
+        }
+
         public T Control<T>(string name) where T : Control
         {
             // the form's own field, so that controls of a tab page not shown are found too
-            FieldInfo field = typeof(THForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-            if (field != null) return (T)field.GetValue(Form);
+            T field = Field<T>(name);
+            if (field != null) return field;
             Control[] found = Form.Controls.Find(name, true);
             Xunit.Assert.True(found.Length > 0, name + " not found");
             return (T)found[0];
@@ -183,10 +202,21 @@ namespace TunerHelper.Tests
             Application.DoEvents();
         }
 
+        // A button held down (MouseDown only) and released.
+        public void Press(string name)
+        {
+            Raise(Control<Control>(name), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+        }
+
+        public void Release(string name)
+        {
+            Raise(Control<Control>(name), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+        }
+
         public static void Raise(Control c, string method, EventArgs e)
         {
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null,
-                new Type[] { method == "OnClick" ? typeof(EventArgs) : e.GetType() }, null).Invoke(c, new object[] { e });
+                new Type[] { method == "OnClick" || method == "OnDoubleClick" ? typeof(EventArgs) : e.GetType() }, null).Invoke(c, new object[] { e });
         }
 
         private void CloseDialogs()
@@ -194,6 +224,16 @@ namespace TunerHelper.Tests
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
             {
                 if (f == Form || !f.Modal) continue;
+                ComboBox[] boxes = f.Controls.OfType<ComboBox>().ToArray();
+                Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+                if (ok != null && FileName != null)
+                {
+                    // a file dialog: type the file name and press Open or Save
+                    boxes.First(b => b.GetType() == typeof(ComboBox) && !b.Text.Contains("*")).Text = FileName;
+                    FileName = null;
+                    ok.PerformClick();
+                    continue;
+                }
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Dialogs.Add(f.Text + ": " + (text != null ? text.GetValue(f) : string.Empty));
                 f.DialogResult = Answer;
@@ -213,8 +253,7 @@ namespace TunerHelper.Tests
                     t.GetField(ev.Name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
                 }
             }
-            Tuner[] tuners = (Tuner[])typeof(TunerManager).GetField("_tunerArray", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Array.Clear(tuners, 0, tuners.Length);
+            Array.Clear(Tuners(), 0, TunerManager.MAX_TUNERS);
             TunerManager.Reset(true);
             if (StandIn != null) StandIn.Dispose();
             Environment.CurrentDirectory = _oldDir;
