@@ -128,7 +128,9 @@ namespace TunerHelper.Tests
         {
             StartStandIn(units);
             Start();
-            Xunit.Assert.True(Pump(() => TunerManager.GetActiveTuner() == 1 && Control<Label>("lblChannel").Text != string.Empty));
+            // ready when the first unit shows its channel and, for analog types, has its tune ring
+            Xunit.Assert.True(Pump(() => TunerManager.GetActiveTuner() == 1 && Control<Label>("lblChannel").Text != string.Empty &&
+                (ZalbeTra.TunerHelper.Tuner.IsAtsc(TunerManager.GetTunerType(1)) || TunerManager.TunerHasTuneRing(1))));
             return Form;
         }
 
@@ -213,10 +215,12 @@ namespace TunerHelper.Tests
             Raise(Control<Control>(name), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
         }
 
+        // Raises an event of the control as its protected On<Event> method does.
         public static void Raise(Control c, string method, EventArgs e)
         {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null,
-                new Type[] { method == "OnClick" || method == "OnDoubleClick" ? typeof(EventArgs) : e.GetType() }, null).Invoke(c, new object[] { e });
+            c.GetType().GetMethods(BindingFlags.NonPublic | BindingFlags.Instance)
+                .First(m => m.Name == method && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType.IsInstanceOfType(e))
+                .Invoke(c, new object[] { e });
         }
 
         private void CloseDialogs()

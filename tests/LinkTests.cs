@@ -76,6 +76,19 @@ namespace TunerHelper.Tests
         }
 
         [Fact]
+        public void ComTabBaudRateRestartsTheSerialLink()
+        {
+            using (Harness h = new Harness())
+            {
+                h.WriteConfig("RS232", 0);
+                h.Start();
+                h.Control<RadioButton>("radbtnBaud19200").Checked = true;
+                Assert.Contains("Baud Rate: Baud rate has been changed.", h.Dialogs);
+                Assert.Contains("Baud Rate=19200", File.ReadAllText(h.ConfigPath));
+            }
+        }
+
+        [Fact]
         public void ComTabIpUpdateWarnsOnABadAddressAndReconnectsOnAGoodOne()
         {
             using (Harness h = new Harness())

@@ -1,0 +1,50 @@
+using System.Windows.Forms;
+using Xunit;
+using ZalbeTra.TunerHelper;
+
+namespace TunerHelper.Tests
+{
+    // The tune ring and channel labels list of the Setup tab (job 6).
+    public class LabelTests
+    {
+        [Fact]
+        public void SetupTabFetchesEditsAndUnticksChannels()
+        {
+            using (Harness h = new Harness())
+            {
+                h.StartOnline("1=232-STS");
+                ListView list = h.Control<ListView>("lstvwChannels");
+                h.Control<TabControl>("tabControl1").SelectedIndex = 1;
+                Assert.True(h.Sent(">1$N=127", 10000));
+                Assert.True(h.Pump(() => list.Items.Count == 127 && list.Enabled && TunerManager.TunerHasLabels(1)));
+                Assert.True(list.Items[12].Checked);
+                Assert.False(list.Items[13].Checked);
+
+                ListViewItem item = list.Items[4];
+                item.Selected = true;
+                Harness.Raise(list, "OnDoubleClick", System.EventArgs.Empty);
+                TextBox text = h.Control<TextBox>("txtChannels");
+                text.Text = "news";
+                Harness.Raise(text, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.True(h.Sent(">1TN=5,NEWS"));
+                Assert.Equal("NEWS", item.SubItems[2].Text);
+                Assert.True(h.Pump(() => Harness.Tuner(1).Channels[5].Label == "NEWS"));
+
+                list.FocusedItem = list.Items[12];
+                list.Items[12].Checked = false;
+                Assert.True(h.Sent(">1TR=2-12"));
+                Assert.True(h.Pump(() => !Harness.Tuner(1).Channels[13].InTuneRing));
+
+                h.Click("btnClearLabels");
+                Assert.Contains(h.Dialogs, d => d.StartsWith("Clear Labels:"));
+                Assert.True(h.Sent(">1TN=0,0"));
+                Assert.Equal(string.Empty, item.SubItems[2].Text);
+                h.StandIn.Clear();
+                h.Click("btnRefreshLabels");
+                Assert.True(h.Sent(">1$N=127", 10000));
+                Assert.Contains(">1$R", h.StandIn.Received);
+                Assert.True(h.Pump(() => list.Enabled && !list.Items[12].Checked && list.Items[4].SubItems[2].Text == string.Empty));
+            }
+        }
+    }
+}
