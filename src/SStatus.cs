@@ -128,9 +128,10 @@ namespace ZalbeTra.TunerHelper
                 _audioMode.Value = val;
             else if (string.Compare(key, "VMD", true) == 0)
             {
-                // VMD means tune mode or TV standard depending on the tuner type. For a type
-                // matched by neither branch, the key still counts as read but nothing is stored.
-                if (type == TunerType.STA || type == TunerType.STS || Tuner.IsAtsc(type))
+                // VMD means tune mode or TV standard depending on the tuner type, split as
+                // Write splits them. For a type matched by neither branch, the key still counts
+                // as read but nothing is stored.
+                if (type == TunerType.STA || type == TunerType.STS || Tuner.IsAtsc(type) || type == TunerType.MCT)
                     _tuneMode.Value = val;
                 else if (type == TunerType.STSi4 || type == TunerType.STSi6)
                     _tvStandard.Value = val;

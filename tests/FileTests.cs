@@ -44,6 +44,7 @@ namespace TunerHelper.Tests
                 Assert.Contains("Send All: Tuner settings sent to Tuner 2", h.Dialogs);
                 Assert.True(h.Sent(">2VL=50"));
                 Assert.True(h.Sent(">2TR=2-13"));
+                Assert.Contains(">2TM=1", h.StandIn.Received);
             }
         }
     }
