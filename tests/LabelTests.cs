@@ -46,5 +46,25 @@ namespace TunerHelper.Tests
                 Assert.True(h.Pump(() => list.Enabled && !list.Items[12].Checked && list.Items[4].SubItems[2].Text == string.Empty));
             }
         }
+
+        [Fact]
+        public void Stsi6SetupTabFetchesPresetsAndSaveAsWritesThem()
+        {
+            using (Harness h = new Harness())
+            {
+                h.StartOnline("1=232-STSi");
+                ListView list = h.Control<ListView>("lstvwChannels");
+                h.Control<TabControl>("tabControl1").SelectedIndex = 1;
+                Assert.True(h.Sent(">1$G=4"));
+                Assert.True(h.Pump(() => list.Items.Count == 3 && list.Enabled));
+                Assert.Equal("4", list.Items[2].SubItems[1].Text);
+
+                string tnr = System.IO.Path.Combine(h.Dir, "stsi6.tnr");
+                h.FileName = tnr;
+                h.Menu("miSaveFileAs").PerformClick();
+                Assert.True(h.Pump(() => h.Dialogs.Exists(d => d.StartsWith("Save: Tuner settings have been saved"))));
+                Assert.Contains("PRESET=4,67.250,1,", System.IO.File.ReadAllText(tnr));
+            }
+        }
     }
 }

@@ -68,5 +68,27 @@ namespace TunerHelper.Tests
                 Assert.True(h.Pump(() => Harness.Tuner(1).Channels[9] == null && Harness.Tuner(1).Channels[4] != null));
             }
         }
+    
+        [Fact]
+        public void AtscKeypadTakesMinorChannelsAndTimesOut()
+        {
+            using (Harness h = new Harness())
+            {
+                h.StartOnline("1=232-ATSC");
+                h.Click("btnSeven");
+                h.Click("btnHyphen");
+                h.Click("btnTwo");
+                Assert.Equal("7-2", h.Control<Label>("lblChannel").Text);
+                h.Click("btnEnter");
+                Assert.True(h.Pump(() => h.Control<Label>("lblChannel").Text == "7-2" && Harness.Tuner(1).TStatus.MinorChannel.Value == "002"));
+                Assert.Contains(">1KK=99", h.StandIn.Received);
+
+                h.Click("btnFour");
+                Assert.Equal("4", h.Control<Label>("lblChannel").Text);
+                h.StandIn.Clear();
+                Assert.True(h.Sent(">1ST"));
+                Assert.True(h.Pump(() => h.Control<Label>("lblChannel").Text == "7-2"));
+            }
+        }
     }
 }
