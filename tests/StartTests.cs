@@ -66,6 +66,36 @@ namespace TunerHelper.Tests
         }
 
         [Fact]
+        public void HelpHandsTheHelpFileToTheViewer()
+        {
+            using (Harness h = new Harness())
+            {
+                h.WriteConfig("RS232", 0);
+                string chm = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "TunerHelper3.chm");
+                File.Copy(chm, Path.Combine(h.Dir, "TunerHelper3.chm"));
+                string viewer = Path.Combine(h.Dir, "viewer.sh");
+                string args = Path.Combine(h.Dir, "viewer.args");
+                File.WriteAllText(viewer, "#!/bin/sh\necho \"$@\" > '" + args + "'\n");
+                System.Diagnostics.Process.Start("chmod", "+x \"" + viewer + "\"").WaitForExit();
+                string old = System.Environment.GetEnvironmentVariable("MONO_HELP_VIEWER");
+                System.Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+                try
+                {
+                    h.Start();
+                    h.Menu("miHelp").PerformClick();
+                    Assert.True(h.Pump(() => File.Exists(args) && File.ReadAllText(args).Trim() != string.Empty));
+                    string shown = File.ReadAllText(args).Trim();
+                    Assert.EndsWith("TunerHelper3.chm", shown);
+                    Assert.True(File.Exists(shown));
+                }
+                finally
+                {
+                    System.Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", old);
+                }
+            }
+        }
+
+        [Fact]
         public void HelpAboutOpensTheAboutDialog()
         {
             using (Harness h = new Harness())
