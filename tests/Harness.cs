@@ -114,9 +114,14 @@ namespace TunerHelper.Tests
             WriteConfig("IP", StandIn.Port);
         }
 
-        public THForm Start()
+        public void StartDialogCloser()
         {
             _dialogTimer.Start();
+        }
+
+        public THForm Start()
+        {
+            StartDialogCloser();
             Form = new THForm();
             Form.Show();
             Pump(() => false, 300);

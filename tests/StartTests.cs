@@ -34,6 +34,29 @@ namespace TunerHelper.Tests
         }
 
         [Fact]
+        public void MainShowsTheErrorDialogForAnUnhandledUiErrorAndEnds()
+        {
+            using (Harness h = new Harness())
+            {
+                h.WriteConfig("RS232", 0);
+                h.StartDialogCloser();
+                Timer fault = new Timer { Interval = 1500 };
+                // a fault in the form's own painting, which the window's message handling raises
+                fault.Tick += (s, e) =>
+                {
+                    fault.Stop();
+                    Form form = Application.OpenForms[0];
+                    form.Paint += (ps, pe) => { throw new System.InvalidOperationException("test fault"); };
+                    form.Invalidate();
+                };
+                fault.Start();
+                typeof(ZalbeTra.TunerHelper.THForm).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                    .Invoke(null, null);
+                Assert.Contains(h.Dialogs, d => d.StartsWith("Application Error: An error occurred.") && d.Contains("test fault"));
+            }
+        }
+
+        [Fact]
         public void ViewShowCommandsTogglesTheListsAndSavesTheSetting()
         {
             using (Harness h = new Harness())
