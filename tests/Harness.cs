@@ -143,21 +143,14 @@ namespace TunerHelper.Tests
         public static bool Wait(Func<bool> done, int ms = 8000)
         {
             Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms && !done()) Thread.Sleep(50);
+            while (sw.ElapsedMilliseconds < ms && !done()) Thread.Sleep(20);
             return done();
         }
 
+        // Waits while the form handles its messages.
         public bool Pump(Func<bool> done, int ms = 8000)
         {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (sw.ElapsedMilliseconds < ms)
-            {
-                Application.DoEvents();
-                if (done()) return true;
-                Thread.Sleep(20);
-            }
-            Application.DoEvents();
-            return done();
+            return Wait(() => { Application.DoEvents(); return done(); }, ms);
         }
 
         // Waits until the stand-in has received the command, e.g. ">1VT".

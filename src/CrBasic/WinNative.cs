@@ -46,7 +46,7 @@ namespace ZalbeTra.CrBasic
             {
                 List<string> lines = new List<string>();
                 if (File.Exists(filePath)) lines.AddRange(File.ReadAllLines(filePath));
-                int index = FindKey(lines.ToArray(), section, key, out int sectionEnd);
+                int index = FindKey(lines, section, key, out int sectionEnd);
                 string line = key + "=" + value;
                 if (index != -1)
                 {
@@ -74,11 +74,11 @@ namespace ZalbeTra.CrBasic
         // Returns the line index of key in section, or -1. sectionEnd is the index after the
         // section's last non-empty line, or -1 when there is no such section.
         //
-        private static int FindKey(string[] lines, string section, string key, out int sectionEnd)
+        private static int FindKey(IList<string> lines, string section, string key, out int sectionEnd)
         {
             sectionEnd = -1;
             bool inSection = false;
-            for (int i = 0; i < lines.Length; i++)
+            for (int i = 0; i < lines.Count; i++)
             {
                 string line = lines[i].Trim();
                 if (line.StartsWith("[") && line.EndsWith("]"))
