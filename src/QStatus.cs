@@ -126,12 +126,8 @@ namespace ZalbeTra.TunerHelper
                 THForm.SendCmd(unit, "Q2=" + _q2.Value);
             if (_q3.Value != string.Empty && _q3.AppliesTo(type))
                 THForm.SendCmd(unit, "Q3=" + _q3.Value);
-            // The label mode (Q4) is set with TM, followed by a bare TC as the label buttons do.
             if (_q4.Value != string.Empty && _q4.AppliesTo(type))
-            {
-                THForm.SendCmd(unit, "TM=" + _q4.Value);
-                THForm.SendCmd(unit, "TC");
-            }
+                THForm.SendCmd(unit, "Q4=" + _q4.Value);
         }
     }   //QStatus class
 }

@@ -231,7 +231,7 @@ namespace TunerStandIn
             else if (c.StartsWith("S7=")) { AudioMode = Arg(c); group = "S"; }
             else if (c.StartsWith("S8=")) { Bass = Arg(c); group = "S"; }
             else if (c.StartsWith("S9=")) { Treble = Arg(c); group = "S"; }
-            else if (c.Length == 4 && c[0] == 'Q' && c[1] >= '0' && c[1] <= '3' && c[2] == '=')
+            else if (c.Length == 4 && c[0] == 'Q' && c[1] >= '0' && c[1] <= '4' && c[2] == '=')
             {
                 Q[c[1] - '0'] = Arg(c);
                 group = "Q";
