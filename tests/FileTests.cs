@@ -35,6 +35,8 @@ namespace TunerHelper.Tests
                 Assert.Equal(50, h.Control<TrackBar>("tbarVolume").Value);
                 Assert.Equal("3", h.Control<Label>("lblChannel").Text);
 
+                THForm.SendCmd(2, "TM=2");
+                Assert.True(h.Pump(() => Harness.Tuner(2).QStatus.Q4.Value == "2"));
                 ComboBox sendTo = h.Control<ComboBox>("ddlstSendAll");
                 sendTo.SelectedItem = "to Tuner 3";
                 h.Click("btnSendAll");
@@ -44,7 +46,8 @@ namespace TunerHelper.Tests
                 Assert.Contains("Send All: Tuner settings sent to Tuner 2", h.Dialogs);
                 Assert.True(h.Sent(">2VL=50"));
                 Assert.True(h.Sent(">2TR=2-13"));
-                Assert.Contains(">2TM=1", h.StandIn.Received);
+                Assert.Contains(">2Q4=1", h.StandIn.Received);
+                Assert.True(h.Pump(() => Harness.Tuner(2).QStatus.Q4.Value == "1"));
             }
         }
     }
