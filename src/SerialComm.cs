@@ -210,9 +210,13 @@ namespace ZalbeTra.TunerHelper
                     Monitor.Exit(Rs232Comm.Rs232Queue);
                 }
 
-                // if we have anything to transmit, do it
-                if (line != String.Empty)
+                // if we have anything to transmit, do it, under the lock that StopRs232 closes the
+                // port in
+                if (line != String.Empty) lock (this)
                 {
+                    // A stopping loop opens no port again after StopRs232 has closed it.
+                    if (!_runStatus) break;
+
                     // The port is opened lazily, only when there is a line to send, and is
                     // reopened after it drops. A line taken from the queue when opening fails is
                     // lost.
@@ -256,11 +260,14 @@ namespace ZalbeTra.TunerHelper
         //
         public void StopRs232()
         {
-            // The sleep gives the loop time to see the cleared flag before the port is closed
-            // under it.
+            // The sleep gives the loop time to see the cleared flag; the lock waits for a send in
+            // progress, so the port is not closed under it.
             _runStatus = false;
             System.Threading.Thread.Sleep(50);
-            Close();
+            lock (this)
+            {
+                Close();
+            }
         }
 
         //

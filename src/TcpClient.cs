@@ -244,14 +244,17 @@ namespace ZalbeTra.TunerHelper
                 // whole queue, about every 100 ms.
                 Thread.Sleep(100);
 
-                // check for connection closed by remote device; terminates socket
+                // check for connection closed by remote device; terminates socket. Outside the
+                // connect, the socket is used under the lock that StopTcpClient closes it in.
+                Monitor.Enter(this);
                 if (_tcpClient != null && !_tcpClient.Connected)
                 {
                     Close();
                 }
+                Monitor.Exit(this);
 
-                // if connection isn't open, try again
-                if (_tcpClient == null)
+                // if connection isn't open, try again, unless the loop is stopping
+                if (_tcpClient == null && _runStatus)
                 {
                     try
                     {
@@ -279,6 +282,7 @@ namespace ZalbeTra.TunerHelper
                 // if connection is open, check for any data to read, then send any data in queue
                 //
                 //
+                Monitor.Enter(this);
                 if (_tcpClient != null)
                 {
                     while (_tcpClient != null && _tcpClient.Available > 0)
@@ -286,7 +290,11 @@ namespace ZalbeTra.TunerHelper
                         if (_tcpClient.Connected)
                         {
                             ReceiveData();
+                            // The lock is let go while the lines go to the display, which waits
+                            // for the UI thread, and that thread may be waiting for the lock.
+                            Monitor.Exit(this);
                             ReadLines();        // appends read data to leftover data; parsed lines are sent to display
+                            Monitor.Enter(this);
                         }
                         else
                         {
@@ -329,7 +337,7 @@ namespace ZalbeTra.TunerHelper
                         THForm.Debug("ClientThreadState.RunTcpClient() error:  TcpClient unexpectedly disconnected.");
                     }
                 }
-
+                Monitor.Exit(this);
 
             }
         }
@@ -464,7 +472,10 @@ namespace ZalbeTra.TunerHelper
         {
             _runStatus = false;
             System.Threading.Thread.Sleep(100);
-            Close();
+            lock (this)
+            {
+                Close();
+            }
         }
 
 
