@@ -382,9 +382,14 @@ namespace ZalbeTra.TunerHelper
             int bytesPending = 0;
 
             int bytesRead = 0;
-            // Reads are limited to the free space after the leftover bytes. If the buffer fills
-            // without a CR LF, len reaches 0 and Receive returns 0 bytes without reading, so the
-            // loop in RunTcpClient keeps spinning while data is still available.
+            // Reads are limited to the free space after the leftover bytes. A buffer filled
+            // without a CR LF holds no whole line and is dropped; else Receive would read nothing
+            // and the loop in RunTcpClient would keep spinning while data is still available.
+            if (_readPtr == BUFFER_SIZE)
+            {
+                Array.Clear(_readBuffer, 0, BUFFER_SIZE);
+                _readPtr = 0;
+            }
             int len = BUFFER_SIZE - _readPtr;
 
             try

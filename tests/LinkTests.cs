@@ -1,5 +1,8 @@
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 using ZalbeTra.TunerHelper;
@@ -72,6 +75,29 @@ namespace TunerHelper.Tests
                     socat.Kill();
                     TunerManager.Reset(true);
                 }
+            }
+        }
+
+        [Fact]
+        public void TcpLinkDropsAnOverlongLineAndReadsTheNext()
+        {
+            TcpListener device = new TcpListener(IPAddress.Loopback, 0);
+            device.Start();
+            ThTcpClient client = new ThTcpClient();
+            try
+            {
+                client.Start(IPAddress.Loopback, ((IPEndPoint)device.LocalEndpoint).Port);
+                using (Socket socket = device.AcceptSocket())
+                {
+                    socket.Send(Encoding.ASCII.GetBytes(new string('x', 5000) + "\r\n<4ID-232-MCT V1.00\r\n"));
+                    Assert.True(Harness.Wait(() => { TunerManager.ProcessQueues(); return TunerManager.TunerIsOnline(4); }));
+                }
+            }
+            finally
+            {
+                client.Stop();
+                device.Stop();
+                TunerManager.Reset(true);
             }
         }
 
