@@ -582,7 +582,7 @@ namespace ZalbeTra.TunerHelper
         public static bool TunerPoweredOn(int unit)
         {
             Tuner tuner = GetTuner(unit);
-            return (tuner.TStatus.Power.Value == "U");
+            return (tuner != null && tuner.TStatus.Power.Value == "U");
         }
 
 

@@ -49,6 +49,7 @@ namespace TunerHelper.Tests
                 Assert.True(h.Pump(() => h.Control<Button>("btnTuner1").Enabled));
                 h.StandIn.Dispose();
                 Assert.True(h.Pump(() => !h.Control<Button>("btnTuner1").Enabled, 15000));
+                Assert.False(TunerManager.TunerPoweredOn(1));
             }
         }
 
