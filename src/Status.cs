@@ -283,8 +283,9 @@ namespace ZalbeTra.TunerHelper {
         public string GetChannelString()
         {
             string s = string.Empty;
-            // "000" would otherwise be trimmed to an empty string, so channel zero is kept as "0".
-            if(_channel.Value == "000")
+            // Zeros alone ("000", or "0" from SetChannelString) would otherwise be trimmed to an
+            // empty string, so channel zero is kept as "0".
+            if(_channel.Value != string.Empty && _channel.Value.TrimStart(new char[]{'0'}) == string.Empty)
             {
                 s = "0";
             }
@@ -300,7 +301,7 @@ namespace ZalbeTra.TunerHelper {
                     _channel.Value != string.Empty &&
                     _minorChannel.Value != string.Empty)
                 {
-                    if(_minorChannel.Value == "000")
+                    if(_minorChannel.Value.TrimStart(new char[]{'0'}) == string.Empty)
                     {
                         s += "-0";
                     }

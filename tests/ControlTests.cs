@@ -58,6 +58,19 @@ namespace TunerHelper.Tests
                 h.Click("btnOne");
                 h.Click("btnTwo");
                 Assert.Equal("12", Harness.Tuner(0).TStatus.Channel.Value);
+
+                // an ATSC file: channel 0 and minor channel 0 stay in the display
+                string atsc = Path.Combine(h.Dir, "atsc.tnr");
+                File.WriteAllText(atsc, "IsType=6\nAVM=U\nPCH=0\n");
+                h.FileName = atsc;
+                h.Menu("miOpenFile").PerformClick();
+                Assert.Equal("0", h.Control<Label>("lblChannel").Text);
+                h.Click("btnSeven");
+                h.Click("btnHyphen");
+                h.Click("btnZero");
+                // the dial times out and the display is read back from the file tuner
+                Assert.True(h.Pump(() => !h.Field<Timer>("keyPadTimer").Enabled));
+                Assert.Equal("7-0", h.Control<Label>("lblChannel").Text);
             }
         }
 
