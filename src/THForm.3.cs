@@ -219,7 +219,7 @@ namespace ZalbeTra.TunerHelper
                     int channel = Utilities.ToNumber(ch);
 
                     // for now we will only support 127 labels
-                    if(channel != -1 && channel > 1 && channel <= 127)
+                    if(channel != -1 && channel > 0 && channel <= 127)
                     {
                         // Channels is indexed by channel number and may hold null entries, which
                         // are filled in when first needed.
@@ -255,8 +255,7 @@ namespace ZalbeTra.TunerHelper
             //--- the channels that are checked off to be in the tune ring. ---
             string tuneRing = BuildTuneRing();
             int activeTuner = TunerManager.GetActiveTuner();
-            // List rows start at index 0 and channels start at 1, so row 0 is channel 1. The range
-            // test below drops channel 1, so that row never reaches the file tuner.
+            // List rows start at index 0 and channels start at 1, so row 0 is channel 1.
             int  ch = e.Item.Index + 1;
             if(activeTuner != 0)
             {
@@ -273,7 +272,7 @@ namespace ZalbeTra.TunerHelper
                 }
 
                 // for now we will only support 127 labels
-                if(ch != -1 && ch > 1 && ch <= 127)
+                if(ch != -1 && ch > 0 && ch <= 127)
                 {
                     Channel c = fileTuner.Channels[ch];
                     if(c == null)

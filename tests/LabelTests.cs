@@ -48,6 +48,34 @@ namespace TunerHelper.Tests
         }
 
         [Fact]
+        public void FileTunersChannelOneLabelAndTickAreSaved()
+        {
+            using (Harness h = new Harness())
+            {
+                h.WriteConfig("RS232", 0);
+                string tnr = System.IO.Path.Combine(h.Dir, "sts.tnr");
+                System.IO.File.WriteAllText(tnr, "IsType=3\nPCH=002\nCHANNEL=2,,True\n");
+                h.Start();
+                h.FileName = tnr;
+                h.Menu("miOpenFile").PerformClick();
+                ListView list = h.Control<ListView>("lstvwChannels");
+                h.Control<TabControl>("tabControl1").SelectedIndex = 1;
+                Assert.True(h.Pump(() => list.Items.Count == 127));
+                ListViewItem item = list.Items[0];
+                item.Selected = true;
+                Harness.Raise(list, "OnDoubleClick", System.EventArgs.Empty);
+                TextBox text = h.Control<TextBox>("txtChannels");
+                text.Text = "one";
+                Harness.Raise(text, "OnKeyPress", new KeyPressEventArgs('\r'));
+                list.FocusedItem = item;
+                item.Checked = true;
+                h.Menu("miSaveFile").PerformClick();
+                Assert.True(h.Pump(() => h.Dialogs.Exists(d => d.StartsWith("Save: Tuner settings have been saved"))));
+                Assert.Contains("CHANNEL=1,ONE,True", System.IO.File.ReadAllText(tnr));
+            }
+        }
+
+        [Fact]
         public void Stsi6SetupTabFetchesPresetsAndSaveAsWritesThem()
         {
             using (Harness h = new Harness())
