@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 
@@ -730,7 +731,7 @@ namespace ZalbeTra.TunerHelper {
             double mhz = 0;
             try
             {
-                mhz = double.Parse(channel.Frequency);
+                mhz = double.Parse(channel.Frequency, CultureInfo.InvariantCulture);
             }
             catch(Exception)
             {
@@ -776,7 +777,7 @@ namespace ZalbeTra.TunerHelper {
             double mhz = 0;
             try
             {
-                mhz = double.Parse(this.TStatus.Frequency.Value);
+                mhz = double.Parse(this.TStatus.Frequency.Value, CultureInfo.InvariantCulture);
             }
             catch(Exception)
             {

@@ -92,6 +92,19 @@ namespace TunerHelper.Tests
                 h.Menu("miSaveFileAs").PerformClick();
                 Assert.True(h.Pump(() => h.Dialogs.Exists(d => d.StartsWith("Save: Tuner settings have been saved"))));
                 Assert.Contains("PRESET=4,67.250,1,", System.IO.File.ReadAllText(tnr));
+
+                // Send All writes the frequencies to the tuner's memory whatever the decimal sign
+                h.FileName = tnr;
+                h.Menu("miOpenFile").PerformClick();
+                Assert.True(h.Pump(() => TunerManager.GetActiveTuner() == 0));
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                h.Control<ComboBox>("ddlstSendAll").SelectedItem = "to Tuner 1";
+                h.Click("btnSendAll");
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                Assert.True(h.Sent(">1W 4031 07"));
+                Assert.Contains(">1W 4538 08", h.StandIn.Received);
+                Assert.Contains(">1W 4539 4B", h.StandIn.Received);
             }
         }
     }
