@@ -1014,7 +1014,7 @@ namespace ZalbeTra.TunerHelper
 			string cmd = this.txtTimeout.Text;
 			cmd = cmd.Trim();
 			// "Persist" is sent as 255; text that is not a number falls back to 5 seconds.
-			if ( string.Compare( "Persist", cmd, StringComparison.CurrentCulture ) == 0 )
+			if ( string.Compare( "Persist", cmd, StringComparison.CurrentCultureIgnoreCase ) == 0 )
 				cmd = "255";
 			else
 			{
