@@ -464,7 +464,7 @@ namespace ZalbeTra.TunerHelper
                 {
                 ThTcpClient.Port.Stop();
                 System.Threading.Thread.Sleep(1000);
-                Rs232Comm.Port = null;
+                ThTcpClient.Port = null;
                 }
             // log close...
             Debug(@"Tuner Helper closed successfully.");
