@@ -113,6 +113,9 @@ namespace ZalbeTra.TunerHelper {
                 tuner.WriteStatus(sw);
                 tuner.WriteChannelsAndLabels(sw);
                 sw.WriteLine();
+                // Closed here, so that a failed flush (a full disk) fails the write before
+                // FilePath is set; the closes below then do nothing.
+                sw.Close();
 
                 tuner.FilePath = fileName;
                 ok = true;

@@ -872,7 +872,11 @@ namespace ZalbeTra.TunerHelper
             else
             {
                 TnrFile tnrFile = new TnrFile();
-                tnrFile.Write(tuner, filePath);
+                if (!tnrFile.Write(tuner, filePath))
+                {
+                    MessageBox.Show("Problem encountered trying to save tuner settings to " + filePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
 
                 if (tuner.Unit != FILE_TUNER_ID)
                 {
@@ -885,7 +889,7 @@ namespace ZalbeTra.TunerHelper
 
         /// <summary>
         /// Polls every 100 ms for up to 71 tries, about 7.1 seconds, until HasLabels becomes true.
-        /// If it never does, a warning is shown and nothing is written.
+        /// If it never does, a warning is shown and nothing is written; so it is if the write fails.
         /// </summary>
         private static void GetLabelsThenWrite(object tunerObj)
         {
@@ -904,11 +908,9 @@ namespace ZalbeTra.TunerHelper
                 }
             }
 
-            if (haveLabels)
+            TnrFile tnrFile = new TnrFile();
+            if (haveLabels && tnrFile.Write(tuner, tuner.FilePath))
             {
-                TnrFile tnrFile = new TnrFile();
-                tnrFile.Write(tuner, tuner.FilePath);
-
                 ReadTnrFile(tuner.FilePath);
 
                 MessageBox.Show("Tuner settings have been saved to " + tuner.FilePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -938,11 +940,9 @@ namespace ZalbeTra.TunerHelper
                 }
             }
 
-            if (havePresets)
+            TnrFile tnrFile = new TnrFile();
+            if (havePresets && tnrFile.Write(tuner, tuner.FilePath))
             {
-                TnrFile tnrFile = new TnrFile();
-                tnrFile.Write(tuner, tuner.FilePath);
-
                 ReadTnrFile(tuner.FilePath);
 
                 MessageBox.Show("Tuner settings have been saved to " + tuner.FilePath, "Save", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
