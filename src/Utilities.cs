@@ -62,9 +62,8 @@ namespace ZalbeTra.TunerHelper
             if (String.Compare(typeName, "232-STS", true) == 0) return TunerType.STS;
             if (String.Compare(typeName, "232-STSi", true) == 0)
             {
-                // Only the second character of the version is checked, so a one-character version
-                // string throws IndexOutOfRangeException here instead of falling through to STSi6.
-                if (version != null && !version.Equals(String.Empty) && version[1] == '4') return TunerType.STSi4;
+                // Only the second character of the version is checked; a shorter version gives STSi6.
+                if (version != null && version.Length > 1 && version[1] == '4') return TunerType.STSi4;
                 else return TunerType.STSi6;
             }
             if (String.Compare(typeName, "232-ATSC", true) == 0) return TunerType.ATSC;
