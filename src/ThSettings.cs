@@ -271,6 +271,7 @@ namespace ZalbeTra.TunerHelper
                 catch (Exception e)
                 {
                     THForm.Debug("ThSettings.WriteDefault() error: " + e.Message);
+                    created = false;
                 }
                 finally
                 {
