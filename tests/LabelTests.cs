@@ -7,6 +7,16 @@ namespace TunerHelper.Tests
     // The tune ring and channel labels list of the Setup tab (job 6).
     public class LabelTests
     {
+        // Double-clicks the row, types the label and presses Enter.
+        private static void EditLabel(Harness h, ListViewItem item, string label)
+        {
+            item.Selected = true;
+            Harness.Raise(item.ListView, "OnDoubleClick", System.EventArgs.Empty);
+            TextBox text = h.Control<TextBox>("txtChannels");
+            text.Text = label;
+            Harness.Raise(text, "OnKeyPress", new KeyPressEventArgs('\r'));
+        }
+
         [Fact]
         public void SetupTabFetchesEditsAndUnticksChannels()
         {
@@ -21,11 +31,7 @@ namespace TunerHelper.Tests
                 Assert.False(list.Items[13].Checked);
 
                 ListViewItem item = list.Items[4];
-                item.Selected = true;
-                Harness.Raise(list, "OnDoubleClick", System.EventArgs.Empty);
-                TextBox text = h.Control<TextBox>("txtChannels");
-                text.Text = "news";
-                Harness.Raise(text, "OnKeyPress", new KeyPressEventArgs('\r'));
+                EditLabel(h, item, "news");
                 Assert.True(h.Sent(">1TN=5,NEWS"));
                 Assert.Equal("NEWS", item.SubItems[2].Text);
                 Assert.True(h.Pump(() => Harness.Tuner(1).Channels[5].Label == "NEWS"));
@@ -62,11 +68,7 @@ namespace TunerHelper.Tests
                 h.Control<TabControl>("tabControl1").SelectedIndex = 1;
                 Assert.True(h.Pump(() => list.Items.Count == 127));
                 ListViewItem item = list.Items[0];
-                item.Selected = true;
-                Harness.Raise(list, "OnDoubleClick", System.EventArgs.Empty);
-                TextBox text = h.Control<TextBox>("txtChannels");
-                text.Text = "one";
-                Harness.Raise(text, "OnKeyPress", new KeyPressEventArgs('\r'));
+                EditLabel(h, item, "one");
                 list.FocusedItem = item;
                 item.Checked = true;
                 h.Menu("miSaveFile").PerformClick();
