@@ -337,7 +337,7 @@ namespace ZalbeTra.TunerHelper {
                     int iEnd = Utilities.ToNumber(end);
                     // A negative parse result is treated as invalid. The end must be at most 127.
                     // A start above the end marks nothing.
-                    if ((iStart > -1) && (iEnd != -1) && (iEnd <= 127)) {
+                    if ((iStart > -1) && (iEnd != -1) && (iEnd <= Tuner.MAX_CHANNELS)) {
                         for (i = iStart; i <= iEnd; i++) {
                             // Slots are created on demand, so a channel index may still hold null
                             // until it first appears in a response.
@@ -349,7 +349,7 @@ namespace ZalbeTra.TunerHelper {
                 }
                 else { // no range
                     int j = Utilities.ToNumber(chunk);
-                    if ((j > -1) && (j != -1) && (j <= 127)) {
+                    if ((j > -1) && (j != -1) && (j <= Tuner.MAX_CHANNELS)) {
                         if (channels[j] == null)
                             channels[j] = new Channel();
                         channels[j].InTuneRing = true;
@@ -374,7 +374,7 @@ namespace ZalbeTra.TunerHelper {
             Group group = match.Groups[2];
             string s = group.Captures[0].ToString(); // "2"
             int i = Utilities.ToNumber(s); // channel number
-            if ((i < 1) || (i > 127)) return string.Empty;
+            if ((i < 1) || (i > Tuner.MAX_CHANNELS)) return string.Empty;
             Channel chan = tuner.Channels[i];
             if (chan == null) {
                 chan = new Channel();
@@ -410,7 +410,7 @@ namespace ZalbeTra.TunerHelper {
             Group group = match.Groups[2];
             string s = group.Captures[0].ToString(); // "2"
             int i = Utilities.ToNumber(s); // channel number
-            if ((i < 0) || (i > 127)) return string.Empty;
+            if ((i < 0) || (i > Tuner.MAX_CHANNELS)) return string.Empty;
             Channel chan = tuner.Channels[i];
             if (chan == null) {
                 chan = new Channel();

@@ -63,7 +63,7 @@ namespace ZalbeTra.TunerHelper
         {
             // Only single-digit unit numbers 1 to 9 are accepted, so the address is always one
             // character after '>'; for example, unit 3 and "ID" become ">3ID".
-            if (unit < 1 || unit >= 10 || cmd == null || cmd.Equals(String.Empty)) return;
+            if (unit < 1 || unit >= TunerManager.MAX_TUNERS || cmd == null || cmd.Equals(String.Empty)) return;
             try
             {
                 string txCmd = ">" + unit + cmd;

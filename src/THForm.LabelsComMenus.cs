@@ -219,7 +219,7 @@ namespace ZalbeTra.TunerHelper
                     int channel = Utilities.ToNumber(ch);
 
                     // for now we will only support 127 labels
-                    if(channel != -1 && channel > 0 && channel <= 127)
+                    if(channel != -1 && channel > 0 && channel <= Tuner.MAX_CHANNELS)
                     {
                         // Channels is indexed by channel number and may hold null entries, which
                         // are filled in when first needed.
@@ -272,7 +272,7 @@ namespace ZalbeTra.TunerHelper
                 }
 
                 // for now we will only support 127 labels
-                if(ch != -1 && ch > 0 && ch <= 127)
+                if(ch != -1 && ch > 0 && ch <= Tuner.MAX_CHANNELS)
                 {
                     Channel c = fileTuner.Channels[ch];
                     if(c == null)

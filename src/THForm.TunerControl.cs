@@ -196,7 +196,7 @@ namespace ZalbeTra.TunerHelper
 			ArrayList ar = new ArrayList( 10 );
 			// Only units 1 to 9 are listed; unit 0 is the file pseudo tuner and is never a send
 			// target.
-			for ( int i = 1; i < 10; i++ )
+			for ( int i = 1; i < TunerManager.MAX_TUNERS; i++ )
 			{
 				if ( TunerManager.TunerIsOnline( i ) )
 					ar.Add( "to Tuner " + i.ToString() );
@@ -731,8 +731,8 @@ namespace ZalbeTra.TunerHelper
 			else
 			{
 				int btnNum = Utilities.ToNumber( (string)btn.Tag );
-				// Keypad digit button tags are offset by 10, so tag "13" dials 3.
-				sendStr += ( btnNum - 10 ).ToString();
+				// Keypad digit button tags are offset by BTN_ZERO, so tag "13" dials 3.
+				sendStr += ( btnNum - (int)CtrlTag.BTN_ZERO ).ToString();
 			}
 
 			// Reset the keypad number time out period 
@@ -756,7 +756,7 @@ namespace ZalbeTra.TunerHelper
 				int minor = Utilities.MinorChannel( sendStr );
 				// For the file tuner a dialed number is kept only with major 1 to 127 and minor
 				// below 10; otherwise the entry is dropped.
-				if ( major <= 127 && major > 0 && minor < 10 )
+				if ( major <= Tuner.MAX_CHANNELS && major > 0 && minor < 10 )
 				{
 					this._keyPadNumber = sendStr;
 					this.lblChannel.Text = sendStr;
@@ -973,7 +973,7 @@ namespace ZalbeTra.TunerHelper
 			SendCmd( unit, "XX" );
 			SendCmd( unit, "DM" );	// Will not display on RF standby tuner
 			// At most 13 lines are sent; an empty line still sends "EB" so line spacing is kept.
-			for ( int i = 0; i < txtMessage.Lines.Length && i < 13; i++ )
+			for ( int i = 0; i < txtMessage.Lines.Length && i < Tuner.MAX_ONSCREEN_ROWS; i++ )
 			{
 				string line = txtMessage.Lines[i];
 				if ( line != null && line.Length > 0 )

@@ -573,7 +573,7 @@ namespace ZalbeTra.TunerHelper
             bool hasTuner = false;
             // Units 1 to 9 each have a button. Offline units are disabled and only the active
             // online unit gets the highlighted image list.
-            for (int n = 1; n < 10; n++)
+            for (int n = 1; n < TunerManager.MAX_TUNERS; n++)
                 {
                 Button b = GetTunerButton(n);
                 // not online...
@@ -674,9 +674,9 @@ namespace ZalbeTra.TunerHelper
             // update bass value...
             tbarBass.Value = Utilities.ToNumber(_thCtrl.Get(tuner, tbarBass));
             // update treble mute indicator...
-            btnTrebleMute.ImageList = tbarTreble.Value == 4 ? ImageListSmallB : ImageListSmallA;
+            btnTrebleMute.ImageList = tbarTreble.Value == Tuner.MUTE_TREBLE ? ImageListSmallB : ImageListSmallA;
             // update bass mute indicator...
-            btnBassMute.ImageList = tbarBass.Value == 8 ? ImageListSmallB : ImageListSmallA;
+            btnBassMute.ImageList = tbarBass.Value == Tuner.MUTE_BASS ? ImageListSmallB : ImageListSmallA;
             // update unlock indicator...
             if (Tuner.IsAtsc(tuner.Type))
                 btnUnlocked2.ImageList = _thCtrl.Get(tuner, btnUnlocked) == "0" ? ImageListLargeA : ImageListLargeB;
@@ -799,7 +799,7 @@ namespace ZalbeTra.TunerHelper
                 lstvwChannels.BeginUpdate();
                 lstvwChannels.CheckBoxes = true;
                 // add channels to list, checking tuneable...
-                for (int n = 1; n <= 127; n++)
+                for (int n = 1; n <= Tuner.MAX_CHANNELS; n++)
                     {
                     // Channels are indexed 1 to 127, so the collection must accept index 127. A
                     // null entry gives an unchecked row with an empty label, so all 127 rows
@@ -823,7 +823,7 @@ namespace ZalbeTra.TunerHelper
                 // Checkboxes are turned off here because STSi6 rows carry no tune-ring state.
                 lstvwChannels.CheckBoxes = false;
                 // add channels to list if not blank...
-                for (int n = 1; n <= 127; n++)
+                for (int n = 1; n <= Tuner.MAX_CHANNELS; n++)
                     {
                     Channel ch = tuner.Channels[n];
                     // Null channels are skipped, so the row count can be below 127 and a row's

@@ -115,7 +115,7 @@ namespace ZalbeTra.TunerHelper
         //
         public void SendCmd(int unit, string cmd)
         {
-            if (unit < 1 || unit >= 10 || cmd == null || cmd.Equals(String.Empty)) return;
+            if (unit < 1 || unit >= TunerManager.MAX_TUNERS || cmd == null || cmd.Equals(String.Empty)) return;
             try
             {
                 string txCmd = ">" + unit + cmd;

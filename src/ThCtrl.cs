@@ -143,7 +143,7 @@ namespace ZalbeTra.TunerHelper
                 Set(ctrl, helper);
                 DoUpdate(unit, ctrl);
             }
-            else if (unit > 0 && unit < 10)
+            else if (unit > 0 && unit < TunerManager.MAX_TUNERS)
             {
                 // 1 - 9, N/A for IR LISTEN
                 SendCmd(unit, ctrl, helper);
@@ -247,10 +247,10 @@ namespace ZalbeTra.TunerHelper
                 case CtrlTag.BTN_TREBLE_MUTE:
                     // The treble mute writes a fixed level of 4 and bass mute (below) writes 8.
                     // Set stores the same numbers in the virtual tuner.
-                    THForm.SendCmd(unit, "S9=" + 4.ToString());
+                    THForm.SendCmd(unit, "S9=" + Tuner.MUTE_TREBLE.ToString());
                     break;
                 case CtrlTag.BTN_BASS_MUTE:
-                    THForm.SendCmd(unit, "S8=" + 8.ToString());
+                    THForm.SendCmd(unit, "S8=" + Tuner.MUTE_BASS.ToString());
                     break;
                 case CtrlTag.BTN_TREBLE_UP:
                     tbar = (TrackBar)helper;
@@ -258,7 +258,7 @@ namespace ZalbeTra.TunerHelper
                     // On hardware, treble steps are only sent while the slider value is below 8,
                     // and bass steps (below) while it is below 19. Both stop at 0. No local slider
                     // change is made; the new value arrives from the tuner's status.
-                    if (val < 8)
+                    if (val < Tuner.MAX_TREBLE)
                     {
                         THForm.SendCmd(unit, "S9=" + (val + 1).ToString());
                     }
@@ -274,7 +274,7 @@ namespace ZalbeTra.TunerHelper
                 case CtrlTag.BTN_BASS_UP:
                     tbar = (TrackBar)helper;
                     val = tbar.Value;
-                    if (val < 19)
+                    if (val < Tuner.MAX_BASS)
                     {
                         THForm.SendCmd(unit, "S8=" + (val + 1).ToString());
                     }
@@ -424,10 +424,9 @@ namespace ZalbeTra.TunerHelper
                 case CtrlTag.BTN_NINE:
                     btn = (Button)ctrl;
                     int numberKeyCode = Utilities.ToNumber((string)btn.Tag);
-                    // Digit button tags are the digit plus 10, so the key code sent is the tag
-                    // minus 10. For example, a tag of "13" sends "KC=3". If the digit enum values
-                    // move, this offset has to move with them.
-                    THForm.SendCmd(unit, "KC=" + (numberKeyCode - 10).ToString());
+                    // Digit button tags are the digit plus BTN_ZERO, so the key code sent is the tag
+                    // minus BTN_ZERO. For example, a tag of "13" sends "KC=3".
+                    THForm.SendCmd(unit, "KC=" + (numberKeyCode - (int)CtrlTag.BTN_ZERO).ToString());
                     break;
                 case CtrlTag.BTN_HYPHEN:
                     THForm.SendCmd(unit, "KK=99");
@@ -563,10 +562,10 @@ namespace ZalbeTra.TunerHelper
                     VirtualChannelArrows(helper, false);
                     break;
                 case CtrlTag.BTN_TREBLE_MUTE:
-                    t.SStatus.Treble.Value = 4.ToString();
+                    t.SStatus.Treble.Value = Tuner.MUTE_TREBLE.ToString();
                     break;
                 case CtrlTag.BTN_BASS_MUTE:
-                    t.SStatus.Bass.Value = 8.ToString();
+                    t.SStatus.Bass.Value = Tuner.MUTE_BASS.ToString();
                     break;
                 case CtrlTag.BTN_TREBLE_UP:
                     tbar = (TrackBar)helper;

@@ -693,7 +693,7 @@ namespace ZalbeTra.TunerHelper
 
             int chan = Utilities.ToNumber(cmdOpts[0]);
             // Only channels 1..127 are accepted; -1 means the number did not parse.
-            if (chan != -1 && chan > 0 && chan <= 127)
+            if (chan != -1 && chan > 0 && chan <= Tuner.MAX_CHANNELS)
             {
                 Channel channel = tuner.Channels[chan];
                 if (channel != null)
@@ -725,7 +725,7 @@ namespace ZalbeTra.TunerHelper
             }
 
             int chan = Utilities.ToNumber(cmdOpts[0]);
-            if (chan != -1 && chan > 0 && chan <= 127)
+            if (chan != -1 && chan > 0 && chan <= Tuner.MAX_CHANNELS)
             {
                 Channel channel = tuner.Channels[chan];
                 try

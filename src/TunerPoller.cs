@@ -60,7 +60,7 @@ namespace ZalbeTra.TunerHelper {
                 try
                 {
                     // The loop also checks _continue, so Stop can end a cycle partway through.
-                    for(int i=1; i<10 && _continue; i++)
+                    for(int i=1; i<TunerManager.MAX_TUNERS && _continue; i++)
                     {
                         // EF is sent only on every 100th cycle; ID goes to units 1 to 9 on every
                         // cycle.
