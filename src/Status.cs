@@ -262,11 +262,11 @@ namespace ZalbeTra.TunerHelper {
                 // 0x9A = 154 = Cable
                 if(_rf.Value == "A")
                 {
-                    THForm.SendCmd(unit, "KK=" + ((byte)0x99).ToString());
+                    THForm.SendCmd(unit, "KK=" + 0x99.ToString());
                 }
                 else if(_rf.Value == "C")
                 {
-                    THForm.SendCmd(unit, "KK=" + ((byte)0x9A).ToString());
+                    THForm.SendCmd(unit, "KK=" + 0x9A.ToString());
                 }
             }
             string s = GetChannelString();

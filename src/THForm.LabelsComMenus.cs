@@ -203,10 +203,10 @@ namespace ZalbeTra.TunerHelper
                 // .tnr file instead of being sent.
                 if(activeTuner != 0)
                 {
-                    SendCmd(activeTuner, "TN=" + ch.ToString() + "," + newLabel);
+                    SendCmd(activeTuner, "TN=" + ch + "," + newLabel);
                     
                     //--- also update local sttings/channel memory ---
-                    TunerManager.Set(ThSetCmd.LABEL, activeTuner, ch.ToString() + "|" + newLabel);
+                    TunerManager.Set(ThSetCmd.LABEL, activeTuner, ch + "|" + newLabel);
                 }
                 else
                 {
@@ -617,9 +617,9 @@ namespace ZalbeTra.TunerHelper
         {
             // Any rate other than 2400, 9600 or 19200 leaves all three buttons unchecked. The
             // RS232 switch then refuses to restart.
-            radbtnBaud2400.Checked = (baudRate == 2400 ? true : false);
-            radbtnBaud9600.Checked = (baudRate == 9600 ? true : false);
-            radbtnBaud19200.Checked = (baudRate == 19200 ? true : false);
+            radbtnBaud2400.Checked = (baudRate == 2400);
+            radbtnBaud9600.Checked = (baudRate == 9600);
+            radbtnBaud19200.Checked = (baudRate == 19200);
         }
 
         /// <summary>
@@ -939,7 +939,7 @@ namespace ZalbeTra.TunerHelper
         {
             // The help file is looked up in the current working directory, which is not
             // necessarily the folder the program runs from.
-            string chm = Environment.CurrentDirectory.ToString() + "\\TunerHelper3.chm";
+            string chm = Environment.CurrentDirectory + "\\TunerHelper3.chm";
             Help.ShowHelp(this, chm);
         }
 

@@ -519,7 +519,7 @@ namespace ZalbeTra.TunerHelper
 			{
 				// These actions also need lblChannel, so they are routed with it as the extra
 				// control.
-				this._thCtrl.TakeAction( unit, (Control)btn, this.lblChannel );
+				this._thCtrl.TakeAction( unit, btn, this.lblChannel );
 				return;
 			}
 
@@ -527,19 +527,19 @@ namespace ZalbeTra.TunerHelper
 			{
 				// Labels are cleared on the tuner only if ClearLabelList returns true.
 				if ( ClearLabelList( unit ) )
-					_thCtrl.TakeAction( unit, (Control)btn );
+					_thCtrl.TakeAction( unit, btn );
 				return;
 			}
 
 			if ( btn == this.btnOverscan )
 			{
-				this._thCtrl.TakeAction( unit, (Control)btn, (Control)this.ddlstOverscan );
+				this._thCtrl.TakeAction( unit, btn, this.ddlstOverscan );
 				return;
 			}
 
 			// The following is used with all regular buttons that do not 
 			// require additional control or displays
-			_thCtrl.TakeAction( unit, (Control)btn );
+			_thCtrl.TakeAction( unit, btn );
 		}
 
 		// --------- Channel Search handlers ----------
@@ -547,7 +547,7 @@ namespace ZalbeTra.TunerHelper
 		{
 			Button btn = (Button)sender;
 			int unit = TunerManager.GetActiveTuner();
-			_thCtrl.TakeAction( unit, (Control)btn );
+			_thCtrl.TakeAction( unit, btn );
 		}
 
 		
@@ -672,13 +672,13 @@ namespace ZalbeTra.TunerHelper
 		private void tbarVolume_MouseUp(object sender, MouseEventArgs e)
 		{
 			int unit = TunerManager.GetActiveTuner();
-			_thCtrl.TakeAction( unit, (Control)tbarVolume );
+			_thCtrl.TakeAction( unit, tbarVolume );
 		}
 
 		private void ddlstStandard_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			int unit = TunerManager.GetActiveTuner();
-			_thCtrl.TakeAction( unit, (Control)ddlstStandard );
+			_thCtrl.TakeAction( unit, ddlstStandard );
 
 			// If we are in STSi-4 TV mode, we continuously switch TV standards,
 			// and don't need the Tune Ring and Channel Labels; we query the current
@@ -696,7 +696,7 @@ namespace ZalbeTra.TunerHelper
 		private void ddlstChannelPlan_SelectionChangeCommitted(object sender, EventArgs e)
 		{
 			int unit = TunerManager.GetActiveTuner();
-			_thCtrl.TakeAction( unit, (Control)ddlstChannelPlan );
+			_thCtrl.TakeAction( unit, ddlstChannelPlan );
 
 			// If we are in STSi-4 TV mode, we continuously switch TV standards,
 			// and don't need the Tune Ring and Channel Labels; we query the current
@@ -747,7 +747,7 @@ namespace ZalbeTra.TunerHelper
 				// Dialing an actual tuner
 				this._keyPadNumber = sendStr;
 				this.lblChannel.Text = sendStr;
-				this._thCtrl.TakeAction( unit, (Control)btn );
+				this._thCtrl.TakeAction( unit, btn );
 			}
 			else
 			{
@@ -760,7 +760,7 @@ namespace ZalbeTra.TunerHelper
 				{
 					this._keyPadNumber = sendStr;
 					this.lblChannel.Text = sendStr;
-					this._thCtrl.TakeAction( unit, (Control)btn );
+					this._thCtrl.TakeAction( unit, btn );
 				}
 				else
 				{
@@ -799,13 +799,13 @@ namespace ZalbeTra.TunerHelper
 		private void tbarBass_MouseUp(object sender, MouseEventArgs e)
 		{
 			int unit = TunerManager.GetActiveTuner();
-			_thCtrl.TakeAction( unit, (Control)this.tbarBass );
+			_thCtrl.TakeAction( unit, this.tbarBass );
 		}
 
 		private void tbarTreble_MouseUp(object sender, MouseEventArgs e)
 		{
 			int unit = TunerManager.GetActiveTuner();
-			_thCtrl.TakeAction( unit, (Control)this.tbarTreble );
+			_thCtrl.TakeAction( unit, this.tbarTreble );
 		}
 
 		// --------- Audio buttons repeater handlers ----------
@@ -841,10 +841,10 @@ namespace ZalbeTra.TunerHelper
 			}
 
 			if ( _currentAudioBtn == btnTrebleUp || _currentAudioBtn == btnTrebleDown )
-				_thCtrl.TakeAction( unit, (Control)this._currentAudioBtn, (Control)tbarTreble );
+				_thCtrl.TakeAction( unit, this._currentAudioBtn, tbarTreble );
 
 			if ( _currentAudioBtn == btnBassUp || _currentAudioBtn == btnBassDown )
-				_thCtrl.TakeAction( unit, (Control)this._currentAudioBtn, (Control)tbarBass );
+				_thCtrl.TakeAction( unit, this._currentAudioBtn, tbarBass );
 		}
 
 		// -------- Send All button handler --------

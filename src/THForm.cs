@@ -522,7 +522,7 @@ namespace ZalbeTra.TunerHelper
                 path += @"\ZalbeTra Data\Tuner Helper";
                 }
             else
-                path = Environment.CurrentDirectory.ToString();
+                path = Environment.CurrentDirectory;
             return path;
             }
 

@@ -145,7 +145,7 @@ namespace ZalbeTra.TunerHelper
         {
             _configDir = configDir;
             _filePath = configDir + "\\" + CONFIG_FILE_NAME;
-            if (configDir != Environment.CurrentDirectory.ToString())
+            if (configDir != Environment.CurrentDirectory)
                 _newDataDir = true;
         }
         /// <summary>
