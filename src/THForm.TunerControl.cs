@@ -133,8 +133,7 @@ namespace ZalbeTra.TunerHelper
 			int idx = ddlstStandard.Items.IndexOf( tvStd );
 			if ( idx > -1 )
 			{
-				object obj = ddlstStandard.Items[ idx ];
-				ddlstStandard.SelectedItem = obj;
+				ddlstStandard.SelectedItem = ddlstStandard.Items[ idx ];
 			}
 		}
 
@@ -182,8 +181,7 @@ namespace ZalbeTra.TunerHelper
 			int idx = Utilities.ToNumber( plan );
 			if ( idx > -1 && idx < ddlstChannelPlan.Items.Count )
 			{
-				object obj = ddlstChannelPlan.Items[ idx ];
-				ddlstChannelPlan.SelectedItem = obj;
+				ddlstChannelPlan.SelectedItem = ddlstChannelPlan.Items[ idx ];
 			}
 		}
 
@@ -275,15 +273,12 @@ namespace ZalbeTra.TunerHelper
 		private void EnableTunerDisplay( Tuner tuner )
 		{
 			TunerType type = tuner.Type;
-			bool on = true;
 
 			// Each control's enabled state comes from _thCtrl for this tuner's capabilities;
 			// several groups share one answer.
-			on = _thCtrl.EnableCtrl( tuner, this.lblFrequency );
-			gbFrequency.Enabled = on;
+			gbFrequency.Enabled = _thCtrl.EnableCtrl( tuner, this.lblFrequency );
 
-			on = _thCtrl.EnableCtrl( tuner, this.btnPrevious );
-			btnPrevious.Enabled = on;
+			btnPrevious.Enabled = _thCtrl.EnableCtrl( tuner, this.btnPrevious );
 			btnStorePreset.Enabled = _thCtrl.EnableCtrl( tuner, this.btnStorePreset );
 			btnDeletePreset.Enabled = _thCtrl.EnableCtrl( tuner, this.btnDeletePreset );
 			lblChannelPreset.Text = (type == TunerType.STSi6) ? "Preset" : "Channel";
@@ -302,13 +297,11 @@ namespace ZalbeTra.TunerHelper
 			btnMonoSAP.Enabled = btnMono.Enabled;
 			btnSAP.Enabled = btnMono.Enabled;
 
-			on = _thCtrl.EnableCtrl( tuner, this.ddlstStandard );
-			gbStandard.Enabled = on;
+			gbStandard.Enabled = _thCtrl.EnableCtrl( tuner, this.ddlstStandard );
 			// The standard list is rebuilt on every display so it always matches the tuner type
 			// shown.
 			SetTvStandardList( type );
-			on = _thCtrl.EnableCtrl( tuner, this.ddlstChannelPlan );
-			gbChannelPlan.Enabled = on;
+			gbChannelPlan.Enabled = _thCtrl.EnableCtrl( tuner, this.ddlstChannelPlan );
 
 			if ( type == TunerType.STSi4 || type == TunerType.STSi6 )
 			{
@@ -921,8 +914,7 @@ namespace ZalbeTra.TunerHelper
 				return;
 			}
 
-			DialogResult dr;
-			dr = MessageBox.Show( this, "This will reset the tuner to factory defaults. Continue with Reset?", "Reset", MessageBoxButtons.OKCancel, MessageBoxIcon.Question );
+			DialogResult dr = MessageBox.Show( this, "This will reset the tuner to factory defaults. Continue with Reset?", "Reset", MessageBoxButtons.OKCancel, MessageBoxIcon.Question );
 			if ( dr == DialogResult.OK )
 			{
 				SendCmd( unit, "Z!" );
@@ -997,22 +989,19 @@ namespace ZalbeTra.TunerHelper
 			// Send each line of text in the dialog
 			for ( int i = 0; i < txtMessage.Lines.Length; i++ )
 			{
-				string cmd = txtMessage.Lines[i];
-				cmd = cmd.Trim();
+				string cmd = txtMessage.Lines[i].Trim();
 				if ( cmd == string.Empty )
 					continue;
 
 				// Each non-blank line is sent upper-cased as a literal command.
-				string sendcmd = cmd.ToUpper();
-				SendLiteralCmd( sendcmd );
+				SendLiteralCmd( cmd.ToUpper() );
 			}
 			SendOnScreenTimeout( unit );
 		}
 
 		private void SendOnScreenTimeout( int unit )
 		{
-			string cmd = this.txtTimeout.Text;
-			cmd = cmd.Trim();
+			string cmd = this.txtTimeout.Text.Trim();
 			// "Persist" is sent as 255; text that is not a number falls back to 5 seconds.
 			if ( string.Compare( "Persist", cmd, StringComparison.CurrentCultureIgnoreCase ) == 0 )
 				cmd = "255";
@@ -1045,8 +1034,7 @@ namespace ZalbeTra.TunerHelper
 			// determine the value of the current timeout
 			this.btnTimeoutUp.ImageList = ImageListSmallA;
 
-			string cmd = txtTimeout.Text;
-			cmd = cmd.Trim();
+			string cmd = txtTimeout.Text.Trim();
 			if ( string.Compare( cmd, "Persist", true ) == 0 )
 			{
 				cmd = "5";
@@ -1071,8 +1059,7 @@ namespace ZalbeTra.TunerHelper
 			// determine the value of the current timeout
 			this.btnTimeoutDown.ImageList = ImageListSmallA;
 
-			string cmd = txtTimeout.Text;
-			cmd = cmd.Trim();
+			string cmd = txtTimeout.Text.Trim();
 			if ( string.Compare( cmd, "Persist", true ) == 0 )
 			{
 				cmd = "30";

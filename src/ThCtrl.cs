@@ -504,8 +504,7 @@ namespace ZalbeTra.TunerHelper
                     {
                         // A trailing percent sign is removed before sending, so "105%" sends
                         // "D4=105". Nothing is sent when no item is selected.
-                        string strOverscan = ddlst.SelectedItem.ToString();
-                        strOverscan = strOverscan.TrimEnd('%');
+                        string strOverscan = ddlst.SelectedItem.ToString().TrimEnd('%');
                         THForm.SendCmd(unit, "D4=" + strOverscan);
                     }
                     break;
@@ -1044,11 +1043,10 @@ namespace ZalbeTra.TunerHelper
             }
 
             Tuner t = TunerManager.GetFileTuner();
-            string plan = index.ToString();
 
             // The plan is stored as the list index in text form, for example "2" for the third
             // entry.
-            t.SStatus.ChannelPlan.Value = plan;
+            t.SStatus.ChannelPlan.Value = index.ToString();
         }
 
         /// <summary>

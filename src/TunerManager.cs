@@ -754,8 +754,7 @@ namespace ZalbeTra.TunerHelper
             {
                 try
                 {
-                    bool el = bool.Parse(info.Args);
-                    tuner.ClearLabels(el);
+                    tuner.ClearLabels(bool.Parse(info.Args));
                 }
                 catch (Exception)
                 {
