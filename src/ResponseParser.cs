@@ -349,7 +349,7 @@ namespace ZalbeTra.TunerHelper {
                 }
                 else { // no range
                     int j = Utilities.ToNumber(chunk);
-                    if ((j > -1) && (j != -1) && (j <= Tuner.MAX_CHANNELS)) {
+                    if ((j > -1) && (j <= Tuner.MAX_CHANNELS)) {
                         if (channels[j] == null)
                             channels[j] = new Channel();
                         channels[j].InTuneRing = true;

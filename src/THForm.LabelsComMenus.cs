@@ -560,7 +560,7 @@ namespace ZalbeTra.TunerHelper
             {
                 string msg = "Could not open RS232 connection.";
                 MessageBox.Show(this, msg, "Restart RS232", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                Debug("THForm.RestartComPort() error: " + ex.Message);
+                Debug("THForm.RestartRs232Port() error: " + ex.Message);
             }
             finally
             {
@@ -814,13 +814,12 @@ namespace ZalbeTra.TunerHelper
         /// <returns>Valid IP port or zero.</returns>
         private int GetIpPort(bool displayWarning)
         {
-            string iPort = txtIpPort.Text;
             int ipPort = 0;
             try
             {
                 // Any integer parses here, including negative values or values above 65535. Only a
                 // parse failure returns 0.
-                ipPort = int.Parse(iPort);
+                ipPort = int.Parse(txtIpPort.Text);
             }
             catch (Exception)
             {

@@ -387,13 +387,13 @@ namespace ZalbeTra.TunerHelper
             // not communicating by TCP/IP, so return...
             if (_settings.CommunicationType == @"RS232") return true;
             // open the port...
-            Cursor isCursor = Cursor.Current;
+            Cursor origCursor = Cursor.Current;
             // The wait cursor covers the connection start and is put back to the previous cursor
             // afterwards.
             Cursor.Current = Cursors.WaitCursor;
             ThTcpClient.Port = new ThTcpClient();
             ThTcpClient.Port.Start(_settings.IpAddress, _settings.IpPort);
-            Cursor.Current = isCursor;
+            Cursor.Current = origCursor;
             return true;
             }
 

@@ -56,7 +56,7 @@ namespace ZalbeTra.TunerHelper
         {
             _threadState = new ClientThreadState(ipAddress, port);
             _tcpThread = new System.Threading.Thread(_threadState.RunTcpClient);
-            _tcpThread.Name = "BasicTcpClient";
+            _tcpThread.Name = "TcpThread";
             _tcpThread.Start();
         }
 
@@ -79,7 +79,7 @@ namespace ZalbeTra.TunerHelper
             }
             catch (Exception ex)
             {
-                THForm.Debug("BasicTcpClient.Stop error: " + ex.Message);
+                THForm.Debug("ThTcpClient.Stop() error: " + ex.Message);
             }
             finally
             {
@@ -120,13 +120,13 @@ namespace ZalbeTra.TunerHelper
             {
                 string txCmd = ">" + unit + cmd;
                
-                string strippedText = txCmd + TX_TERMINATOR;
+                string terminatedCmd = txCmd + TX_TERMINATOR;
                 
                 // GetBytes with ASCII gives one byte per character, so the string length equals
                 // the byte count passed on.
-                byte[] bArray = System.Text.Encoding.ASCII.GetBytes(strippedText);
+                byte[] bArray = System.Text.Encoding.ASCII.GetBytes(terminatedCmd);
                 
-                Send(bArray, strippedText.Length);
+                Send(bArray, terminatedCmd.Length);
                 
                 //  don't display simple cmds
                 if (txCmd.IndexOf("ID")==-1 && txCmd.IndexOf("EF")==-1) 
@@ -149,10 +149,10 @@ namespace ZalbeTra.TunerHelper
             if (cmd == null || cmd.Equals(String.Empty)) return;
             try
             {
-                string strippedText = cmd + TX_TERMINATOR;
+                string terminatedCmd = cmd + TX_TERMINATOR;
 
-                byte[] bArray = System.Text.Encoding.ASCII.GetBytes(strippedText);
-                Send(bArray, strippedText.Length);
+                byte[] bArray = System.Text.Encoding.ASCII.GetBytes(terminatedCmd);
+                Send(bArray, terminatedCmd.Length);
                 
                 if (DisplayCmdSent != null) DisplayCmdSent.Invoke(cmd);
             }

@@ -326,7 +326,7 @@ namespace ZalbeTra.TunerHelper
 
 
 
-        // $G or $L
+        // $G or $N
         public static void SendMultipleCmds(string cmd, int unit)
         {
             if (unit < 1 || unit >= MAX_TUNERS)
@@ -734,7 +734,7 @@ namespace ZalbeTra.TunerHelper
                 }
                 catch (Exception ex)
                 {
-                    THForm.Debug("TunerManager.SendChannelTuneRing() error: " + ex.Message);
+                    THForm.Debug("TunerManager.SetChannelTuneRing() error: " + ex.Message);
                 }
             }
         }
