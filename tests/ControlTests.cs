@@ -5,7 +5,7 @@ using ZalbeTra.TunerHelper;
 
 namespace TunerHelper.Tests
 {
-    // The Control tab (job 4) and the Setup tab's audio and mode controls (job 5).
+    // The Control tab and the Setup tab's audio and mode controls.
     public class ControlTests
     {
         [Fact]

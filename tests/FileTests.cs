@@ -5,7 +5,7 @@ using ZalbeTra.TunerHelper;
 
 namespace TunerHelper.Tests
 {
-    // Save as, open and send all (job 10).
+    // Save as, open and send all.
     public class FileTests
     {
         [Fact]

@@ -4,7 +4,7 @@ using ZalbeTra.TunerHelper;
 
 namespace TunerHelper.Tests
 {
-    // The tune ring and channel labels list of the Setup tab (job 6).
+    // The tune ring and channel labels list of the Setup tab.
     public class LabelTests
     {
         // Double-clicks the row, types the label and presses Enter.

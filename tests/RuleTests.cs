@@ -5,7 +5,7 @@ using ZalbeTra.TunerHelper;
 
 namespace TunerHelper.Tests
 {
-    // The rules the jobs rest on: the status patterns, .tnr files and the tune ring string.
+    // The rules beneath the tabs: the status patterns, .tnr files and the tune ring string.
     public class RuleTests
     {
         private static Tuner Parsed(TunerType type, params string[] lines)

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace TunerHelper.Tests
 {
-    // The Text tab (job 7) and the ATSC Setup page (job 8).
+    // The Text tab and the ATSC Setup page.
     public class TextTests
     {
         [Fact]

@@ -4,7 +4,7 @@ using ZalbeTra.TunerHelper;
 
 namespace TunerHelper.Tests
 {
-    // Channel stepping, TV standard, channel plan and presets of the Control tab (job 4).
+    // Channel stepping, TV standard, channel plan and presets of the Control tab.
     public class TuningTests
     {
         private static void Choose(Harness h, string name, int index)
