@@ -424,8 +424,8 @@ namespace ZalbeTra.TunerHelper
                 case CtrlTag.BTN_NINE:
                     btn = (Button)ctrl;
                     int numberKeyCode = Utilities.ToNumber((string)btn.Tag);
-                    // Digit button tags are the digit plus BTN_ZERO, so the key code sent is the tag
-                    // minus BTN_ZERO. For example, a tag of "13" sends "KC=3".
+                    // Digit button tags are the digit plus BTN_ZERO, so the key code sent is the
+                    // tag minus BTN_ZERO. For example, a tag of "13" sends "KC=3".
                     THForm.SendCmd(unit, "KC=" + (numberKeyCode - (int)CtrlTag.BTN_ZERO).ToString());
                     break;
                 case CtrlTag.BTN_HYPHEN:
